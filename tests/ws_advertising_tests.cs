@@ -7,7 +7,7 @@ namespace Vallanex {
         [Fact]
         public void reads_list_in_order() {
             string path = Path.GetTempFileName();
-            File.WriteAllText(path, "b\thttp://b\tB\n short\tonly\n" + " a \t http://a \t Ä <&> \t extra\r\n" + "b\thttp://x\tX\n");
+            File.WriteAllText(path, "b\thttp://b\tB\n short\tonly\n" + " a \t http://a \t Ä <&> \t extra\r\n" + " b \thttp://x\tX\n");
             Hashtable result = ws_advertising.get_advertising(path);
             File.Delete(path);
 
