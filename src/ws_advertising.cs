@@ -16,9 +16,9 @@ namespace Vallanex {
             WebClient webClient = new WebClient();
             // Webclient uses ISO-8859-1 character set by default, change it to UTF-8 instead in order to treat characters like '<', '&' and '>' properly
             webClient.Encoding = Encoding.UTF8;
-            Uri uri = new Uri(URL);
 
             try {
+                Uri uri = new Uri(URL);
                 try {
                     // WebException is raised if URL is not reachable
                     // Returns blank line at the last line at the last element, so the element count is one more than the number of '\n' found
