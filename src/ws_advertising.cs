@@ -24,11 +24,11 @@ namespace Vallanex {
                     // Returns blank line at the last line at the last element, so the element count is one more than the number of '\n' found
                     // The content is expected to use Unix line endings, so it is only split by '\n'
                     string advertisingString = webClient.DownloadString(uri);
-                    string[] adLine = advertisingString.Split(new char[] { '\n' });
+                    string[] adLines = advertisingString.Split(new char[] { '\n' });
 
                     // The first occurrence of a key wins, because later lines with the same
                     // trimmed key are skipped.
-                    foreach (string line in adLine) {
+                    foreach (string line in adLines) {
                         string[] elements = line.Split(new char[] { '\t' });
                         // This drops the trailing empty element and any line with fewer than three
                         // tab fields. Fields after the third are ignored.
